@@ -653,7 +653,7 @@ public class GameScript : MonoBehaviour {
 		
 		if (Application.loadedLevel >= PlayerPrefs.GetInt (GameDataBase.LevelCleared)) 
 		{
-			PlayerPrefs.SetInt(GameDataBase.LevelCleared,PlayerPrefs.GetInt(GameDataBase.LevelCleared)+1);
+			PlayerPrefs.SetInt(GameDataBase.LevelCleared,Application.loadedLevel+1);
 		}
 	}
 

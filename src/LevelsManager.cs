@@ -245,7 +245,7 @@ public class LevelsManager : MonoBehaviour
 
     void Start()
     {
-
+        MyAudioSource = GetComponent<AudioSource>();
 
     }
 

@@ -33,8 +33,9 @@ public class Paddle : ResizableObject {
 	public bool Left_Down, Left_up;
 	public bool Right_Dwon, Right_Up;
 
-	void Awake()
+	public override void Awake()
 	{
+		base.Awake();
 		PlayerPrefs.SetInt ("CONTROLS", 0);
 		
 	}
