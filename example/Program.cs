@@ -128,6 +128,10 @@ public static class Program
 			{
 				s.AppendLine("sound " + go.name + ": " + source.playing.name);
 			}
+			foreach(Animation animation in go.GetComponents<Animation>().Where(a => a.playing != null))
+			{
+				s.AppendLine("animation " + go.name + ": " + animation.playing);
+			}
 		}
 		foreach((Rect position, string content) in GUI.drawn)
 		{

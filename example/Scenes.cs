@@ -128,12 +128,12 @@ public static class Scenes
 		var paddle = paddleObject.AddComponent<Paddle>();
 		paddleObject.AddComponent<Rigidbody>();
 		paddleObject.AddComponent<Collider>();
-		var laserShot = projectile("LaserShot", 1.5f, 1);
+		var laserShot = projectile("LaserShot", 2, 4);
 		paddle.lasers = new[] { gun("Laser1", -1, paddleObject, laserShot, 10), gun("Laser2", 1, paddleObject, laserShot, 10) };
 		paddle.lasersAnimations = paddle.lasers.Select(l => l.gameObject.AddComponent<Animation>()).ToArray();
 		paddle.lasersUpAC = new AnimationClip { name = "LasersUp" };
 		paddle.lasersDownAC = new AnimationClip { name = "LasersDown" };
-		paddle.rocketLauncher = gun("RocketLauncher", 0, paddleObject, projectile("RocketShot", 4, 3), 3);
+		paddle.rocketLauncher = gun("RocketLauncher", 0, paddleObject, projectile("RocketShot", 4, 6), 3);
 		paddle.rocketAnimation = paddle.rocketLauncher.gameObject.AddComponent<Animation>();
 		paddle.rocketUpAC = new AnimationClip { name = "RocketUp" };
 		paddle.rocketDownAC = new AnimationClip { name = "RocketDown" };
