@@ -21,7 +21,7 @@ namespace UnityEngine
             return Engine.Clone((GameObject)original, position, rotation);
         }
 
-        public static void Destroy(Object obj, float t = 0) { Engine.destroys.Add((obj, Time.time + t)); }
+        public static void Destroy(Object obj, float t = 0) { Engine.destroys.Add((obj, Engine.time + t)); }
 
         public static Object FindObjectOfType(Type type) { return FindObjectsOfType(type).FirstOrDefault(); }
 
@@ -113,7 +113,7 @@ namespace UnityEngine
     public static class Engine
     {
         internal static readonly List<GameObject> objects = new List<GameObject>();
-        internal static readonly List<(Object obj, float at)> destroys = new List<(Object, float)>();
+        internal static readonly List<(Object obj, double at)> destroys = new List<(Object, double)>();
         private static readonly List<(string name, Action build)> scenes = new List<(string, Action)>();
         private static readonly List<Routine> routines = new List<Routine>();
         private static readonly Dictionary<(Type, string, int), MethodInfo> messages = new Dictionary<(Type, string, int), MethodInfo>();
@@ -331,7 +331,7 @@ namespace UnityEngine
 
         private static void EndFrame()
         {
-            foreach ((Object obj, float at) in destroys.ToList())
+            foreach ((Object obj, double at) in destroys.ToList())
             {
                 if (at > time) continue;
                 destroys.Remove((obj, at));
