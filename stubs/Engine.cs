@@ -175,7 +175,7 @@ namespace UnityEngine
             {
                 if (!body.isKinematic) body.transform.position += body.velocity * Time.deltaTime;
             }
-            foreach (MonoBehaviour script in Scripts())
+            foreach (MonoBehaviour script in Live<MonoBehaviour>())
             {
                 if (!script.started && Runs(script))
                 {
@@ -186,8 +186,7 @@ namespace UnityEngine
             Broadcast("Update");
             foreach (Routine routine in routines.ToList())
             {
-                if (!routine.owner) routines.Remove(routine);
-                else if (routine.frame < frameCount && time >= routine.until && !Advance(routine)) routines.Remove(routine);
+                if (routine.frame < frameCount && time >= routine.until && !Advance(routine)) routines.Remove(routine);
             }
             Broadcast("LateUpdate");
             Camera camera = Camera.main;
@@ -227,8 +226,6 @@ namespace UnityEngine
             return objects.Where(o => o && o.activeInHierarchy).SelectMany(o => o.components.OfType<T>()).ToList();
         }
 
-        private static List<MonoBehaviour> Scripts() { return Live<MonoBehaviour>().ToList(); }
-
         private static bool Runs(MonoBehaviour script)
         {
             return script && script.enabled && script.gameObject && script.gameObject.activeInHierarchy;
@@ -236,7 +233,7 @@ namespace UnityEngine
 
         private static void Broadcast(string message)
         {
-            foreach (MonoBehaviour script in Scripts())
+            foreach (MonoBehaviour script in Live<MonoBehaviour>())
             {
                 if (Runs(script)) Send(script, message);
             }
