@@ -73,11 +73,14 @@ public static class Program
 	static void click(string typeAndMethod, object[] args)
 	{
 		string[] parts = typeAndMethod.Split('.');
+		Engine.StartScripts();
 		MonoBehaviour script = scripts().FirstOrDefault(s => s.GetType().Name == parts[0] && s.enabled)
 			?? throw new ArgumentException("no active " + parts[0]);
 		try
 		{
-			script.GetType().GetMethod(parts[1], BindingFlags.Instance | BindingFlags.Public).Invoke(script, args);
+			MethodInfo method = script.GetType().GetMethod(parts[1], BindingFlags.Instance | BindingFlags.Public)
+				?? throw new ArgumentException("no public method " + typeAndMethod);
+			method.Invoke(script, args);
 		}
 		catch(TargetInvocationException e)
 		{

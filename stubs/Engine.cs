@@ -175,14 +175,7 @@ namespace UnityEngine
             {
                 if (!body.isKinematic) body.transform.position += body.velocity * Time.deltaTime;
             }
-            foreach (MonoBehaviour script in Live<MonoBehaviour>())
-            {
-                if (!script.started && Runs(script))
-                {
-                    script.started = true;
-                    Send(script, "Start");
-                }
-            }
+            StartScripts();
             Broadcast("Update");
             foreach (Routine routine in routines.ToList())
             {
@@ -202,9 +195,23 @@ namespace UnityEngine
             EndFrame();
         }
 
+        /// <summary>Calls Start on each running script that has not had it: no update, input or contact reaches a script before.</summary>
+        public static void StartScripts()
+        {
+            foreach (MonoBehaviour script in Live<MonoBehaviour>())
+            {
+                if (!script.started && Runs(script))
+                {
+                    script.started = true;
+                    Send(script, "Start");
+                }
+            }
+        }
+
         /// <summary>A physics contact of two objects, as the engine would report it to both.</summary>
         public static void Contact(GameObject a, GameObject b)
         {
+            StartScripts();
             Collider ca = a.GetComponent<Collider>(), cb = b.GetComponent<Collider>();
             if (ca.isTrigger || cb.isTrigger)
             {

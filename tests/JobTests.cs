@@ -281,6 +281,8 @@ public class JobTests
 	public void Back()
 	{
 		Play.Load(0);
+		Play.Run("click LevelsManager.OnClickBack", "frames 1");
+		// A menu just loaded, with no frame run in it yet.
 		LevelsManager menu = Play.One<LevelsManager>();
 		Play.Run("click LevelsManager.OnClickBack");
 		Assert.Equal("Click", menu.GetComponent<AudioSource>().playing.name);
