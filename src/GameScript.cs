@@ -58,6 +58,7 @@ public class GameScript : MonoBehaviour {
 	private bool m_paused = false;
 	private Paddle m_paddle;
 	private int m_score = 0;
+	private int m_startTotalScore;
 	public GameObject[] powerupList;
 	private float m_powerupCooldown;
 	public Color colorReadySetGo = Color.grey;
@@ -117,6 +118,7 @@ public class GameScript : MonoBehaviour {
 		m_progressbars[2] = m_fireBallPB;
 
 		m_score = 0;
+		m_startTotalScore = getTotalScore();
 		m_instance = this;
 		m_timer = gameObject.GetComponent<Timer>();
 		for(int i = 0; i < MAX_NOM_BALLS; i++)
@@ -152,7 +154,7 @@ public class GameScript : MonoBehaviour {
 	void Update()
 	{
 		float dt = Time.deltaTime;
-		setTotalScore(m_score);
+		setTotalScore(m_startTotalScore + m_score);
 
 		ScoreText.text = m_score.ToString ();
 

@@ -352,8 +352,9 @@ public class LevelsManager : MonoBehaviour
     #region LevelSystemUnlockLevel
     /// <summary>
     /// Draws the grid for the cached LevelsCleared. A value N means levels 1 to N-1 are done and
-    /// level N is the next to play; 0 and 1 both mean level 1 is next. The branches are separate
-    /// ifs, but they all test the same value for equality, so at most one runs per call. A negative
+    /// level N is the next to play; 0 and 1 both mean level 1 is next. The branches for levels 2 to
+    /// 20 run for every N from their own level up, in order, so each completed level's stars are
+    /// set, and the last branch that runs redraws the buttons of all levels before it. A negative
     /// value matches none of them and leaves every object as the scene set it. For N of 2 or more,
     /// only levels 1 to N are written, and levels above N keep their scene states.
     /// </summary>
@@ -370,8 +371,12 @@ public class LevelsManager : MonoBehaviour
             // stored selection stays at 1 for as long as the screen is open with LevelsCleared at
             // 0 or 1.
             PlayerPrefs.SetInt(GameDataBase.SelectedLevelNumber, 1);
+        }
 
 
+        // Level 1's stars are drawn for any progress, so they stay once level 1 is completed.
+        if (LevelsCleared >= 0)
+        {
             // Star display for level 1: a ranking of 1, 2 or 3 turns on the matching star object
             // and turns the other two off. PlayerPrefs.GetInt gives 0 for a missing key, so an
             // unplayed level matches no branch and its star objects keep their scene state.
@@ -401,8 +406,11 @@ public class LevelsManager : MonoBehaviour
                 L1Star2.SetActive(false);
                 L1Star3.SetActive(true);
             }
+        }
 
 
+        if (LevelsCleared == 0 || LevelsCleared == 1)
+        {
             // level 1 
             L1.SetActive(false);
             // Level 1 is current here, so its highlighted object replaces the plain button. Level
@@ -516,7 +524,7 @@ public class LevelsManager : MonoBehaviour
         // off. Level 2 becomes current, with the lock off and the highlight on. Only
         // RankingOfLevel_2 is read for stars, so level 1's star objects are not written in this
         // branch.
-        if (LevelsCleared == 2) // Levle 2 unlocked
+        if (LevelsCleared >= 2) // Levle 2 unlocked
         {
 
             // Same one-of-three star rule as for level 1, keyed on RankingOfLevel_2. Example: a
@@ -561,7 +569,7 @@ public class LevelsManager : MonoBehaviour
 
         // N = 3. Levels 1 and 2 get their plain buttons with locks and highlights off, and level 3
         // gets its highlight. Only RankingOfLevel_3 is read for stars.
-        if (LevelsCleared == 3)
+        if (LevelsCleared >= 3)
         {
 
             // Example: RankingOfLevel_3 of 1 shows L3Star1 and hides L3Star2 and L3Star3. A
@@ -611,7 +619,7 @@ public class LevelsManager : MonoBehaviour
 
         // N = 4. Levels 1 to 3 are drawn as completed and level 4 as current. Levels 5 to 40 are
         // not written and keep their scene states.
-        if (LevelsCleared == 4)
+        if (LevelsCleared >= 4)
         {
 
             // Only level 4's stars are set. The star objects of levels 1 to 3 are not touched by
@@ -665,7 +673,7 @@ public class LevelsManager : MonoBehaviour
 
         // N = 5. Levels 1 to 4 are completed and level 5 is current. The star shown follows
         // RankingOfLevel_5 alone.
-        if (LevelsCleared == 5)
+        if (LevelsCleared >= 5)
         {
 
             // Example: RankingOfLevel_5 of 2 shows L5Star2 and hides the other two.
@@ -722,7 +730,7 @@ public class LevelsManager : MonoBehaviour
 
         // N = 6. Levels 1 to 5 are drawn plain and unlocked, and level 6 is highlighted. Levels 7
         // to 40 are left as the scene set them.
-        if (LevelsCleared == 6)
+        if (LevelsCleared >= 6)
         {
 
             // Only RankingOfLevel_6 is read. Values outside 1 to 3 change no star object.
@@ -784,7 +792,7 @@ public class LevelsManager : MonoBehaviour
 
         // N = 7. Levels 1 to 6 are completed and level 7 is current. Each completed level gets its
         // lock and highlight turned off and its plain button on.
-        if (LevelsCleared == 7)
+        if (LevelsCleared >= 7)
         {
 
             // Example: RankingOfLevel_7 of 3 shows L7Star3 and hides L7Star1 and L7Star2.
@@ -851,7 +859,7 @@ public class LevelsManager : MonoBehaviour
 
         // N = 8. Levels 1 to 7 are drawn as completed and level 8 as current. Only level 8's stars
         // are written.
-        if (LevelsCleared == 8)
+        if (LevelsCleared >= 8)
         {
 
             // Same one-of-three rule, keyed on RankingOfLevel_8.
@@ -923,7 +931,7 @@ public class LevelsManager : MonoBehaviour
 
         // N = 9. Levels 1 to 8 are completed and level 9 is current. Levels 10 to 40 are not
         // written.
-        if (LevelsCleared == 9)
+        if (LevelsCleared >= 9)
         {
 
             // Example: RankingOfLevel_9 of 1 shows only L9Star1.
@@ -1000,7 +1008,7 @@ public class LevelsManager : MonoBehaviour
 
         // N = 10. Levels 1 to 9 are drawn plain and unlocked, and level 10 is highlighted. The
         // stars follow RankingOfLevel_10.
-        if (LevelsCleared == 10)
+        if (LevelsCleared >= 10)
         {
 
             // A missing RankingOfLevel_10 reads as 0 and leaves all three level 10 star objects
@@ -1083,7 +1091,7 @@ public class LevelsManager : MonoBehaviour
 
         // N = 11. Levels 1 to 10 are completed and level 11 is current. Only level 11's ranking is
         // read.
-        if (LevelsCleared == 11)
+        if (LevelsCleared >= 11)
         {
 
             // Example: RankingOfLevel_11 of 2 shows L11Star2 and hides L11Star1 and L11Star3.
@@ -1169,7 +1177,7 @@ public class LevelsManager : MonoBehaviour
 
         // N = 12. Levels 1 to 11 are drawn as completed and level 12 as current. Levels 13 to 40
         // keep their scene states.
-        if (LevelsCleared == 12)
+        if (LevelsCleared >= 12)
         {
 
             // One-of-three rule, keyed on RankingOfLevel_12.
@@ -1262,7 +1270,7 @@ public class LevelsManager : MonoBehaviour
 
         // N = 13. Levels 1 to 12 are completed and level 13 is current. Only RankingOfLevel_13 is
         // read.
-        if (LevelsCleared == 13)
+        if (LevelsCleared >= 13)
         {
 
             // Example: RankingOfLevel_13 of 3 shows only L13Star3.
@@ -1358,7 +1366,7 @@ public class LevelsManager : MonoBehaviour
         }
 
         // N = 14. Levels 1 to 13 are drawn plain and unlocked, and level 14 is highlighted.
-        if (LevelsCleared == 14)
+        if (LevelsCleared >= 14)
         {
 
             // Only level 14's stars are set. The star objects of earlier levels are not written
@@ -1463,7 +1471,7 @@ public class LevelsManager : MonoBehaviour
 
         // N = 15. Levels 1 to 14 are completed and level 15 is current. The stars follow
         // RankingOfLevel_15.
-        if (LevelsCleared == 15)
+        if (LevelsCleared >= 15)
         {
 
             // Example: RankingOfLevel_15 of 1 shows L15Star1 and hides the other two.
@@ -1570,7 +1578,7 @@ public class LevelsManager : MonoBehaviour
 
         // N = 16. Levels 1 to 15 are drawn as completed and level 16 as current. Levels 17 to 40
         // are not written.
-        if (LevelsCleared == 16)
+        if (LevelsCleared >= 16)
         {
 
             // One-of-three rule, keyed on RankingOfLevel_16. Values outside 1 to 3 change nothing.
@@ -1682,7 +1690,7 @@ public class LevelsManager : MonoBehaviour
 
         // N = 17. Levels 1 to 16 are completed and level 17 is current. Only level 17's ranking is
         // read.
-        if (LevelsCleared == 17)
+        if (LevelsCleared >= 17)
         {
 
             // Example: RankingOfLevel_17 of 2 shows only L17Star2.
@@ -1798,7 +1806,7 @@ public class LevelsManager : MonoBehaviour
         }
 
         // N = 18. Levels 1 to 17 are drawn plain and unlocked, and level 18 is highlighted.
-        if (LevelsCleared == 18)
+        if (LevelsCleared >= 18)
         {
 
             // One-of-three rule, keyed on RankingOfLevel_18.
@@ -1920,7 +1928,7 @@ public class LevelsManager : MonoBehaviour
 
         // N = 19. Levels 1 to 18 are completed and level 19 is current. The stars follow
         // RankingOfLevel_19.
-        if (LevelsCleared == 19)
+        if (LevelsCleared >= 19)
         {
 
             // Example: RankingOfLevel_19 of 3 shows L19Star3 and hides L19Star1 and L19Star2.
@@ -2047,7 +2055,7 @@ public class LevelsManager : MonoBehaviour
 
         // N = 20. This is the last branch with stars and a highlighted current level. Levels 1 to
         // 19 are drawn as completed and level 20 as current.
-        if (LevelsCleared == 20)
+        if (LevelsCleared >= 20)
         {
 
             // Example: RankingOfLevel_20 of 2 shows only L20Star2. There are no star objects for
@@ -2179,8 +2187,8 @@ public class LevelsManager : MonoBehaviour
         }
 
 
-        // From 21 up the layout differs. No stars are read, and no highlight is written for the
-        // new level. Every level from 1 to N gets its plain button with the lock off, so level N
+        // From 21 up the layout differs. These branches read no stars and write no highlight for
+        // the new level. Every level from 1 to N gets its plain button with the lock off, so level N
         // looks the same as the levels before it. L1Active to L20Active are still turned off.
         // L21Active to L40Active are never written by this method.
         if (LevelsCleared == 21) // Levle 21 unlocked

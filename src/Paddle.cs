@@ -61,8 +61,14 @@ public class Paddle : ResizableObject {
 		}
 		updatePaddle();
 		
-		RocketText.text = rocketLauncher.getBulletsAsString();
-		LaserText.text = lasers[0].getBulletsAsString();
+		if(rocketLauncher)
+		{
+			RocketText.text = rocketLauncher.getBulletsAsString();
+		}
+		if(lasers.Length > 0 && lasers[0])
+		{
+			LaserText.text = lasers[0].getBulletsAsString();
+		}
 	}
 	void circleUpdate()
 	{

@@ -91,6 +91,10 @@ public class JobTests
 		Assert.True(Play.Obj("L1").activeSelf);
 		Assert.True(Play.Obj("L2Active").activeSelf);
 		Assert.False(Play.Obj("L2Locked").activeSelf);
+
+		// The saved total keeps level 1's score while level 2 is played.
+		Play.Load(2, fresh: false);
+		Assert.Equal(80, Globals.getTotalScore(0));
 	}
 
 	[Fact]
@@ -260,9 +264,10 @@ public class JobTests
 	{
 		PlayerPrefs.DeleteAll();
 		PlayerPrefs.SetInt(GameDataBase.LevelCleared, 5);
+		PlayerPrefs.SetInt(GameDataBase.RankingOfLevel_4, 3);
 		PlayerPrefs.SetInt(GameDataBase.RankingOfLevel_5, 2);
 		Play.Load(0, fresh: false);
-		Assert.All(new[] { "L1", "L2", "L3", "L4", "L5Active", "L5Star2", "L6Locked" }, n => Assert.True(Play.Obj(n).activeSelf, n));
+		Assert.All(new[] { "L1", "L2", "L3", "L4", "L4Star3", "L5Active", "L5Star2", "L6Locked" }, n => Assert.True(Play.Obj(n).activeSelf, n));
 		Assert.All(new[] { "L4Active", "L5", "L5Locked", "L5Star1", "L5Star3", "L6" }, n => Assert.False(Play.Obj(n).activeSelf, n));
 	}
 

@@ -9,7 +9,7 @@ public class RuleTests
 	[Theory]
 	[InlineData(0, new[] { "L1Active", "L1Star3", "L2Locked", "L20Locked", "L21Locked" }, new[] { "L1", "L1Star1", "L2", "L2Active" })]
 	[InlineData(1, new[] { "L1Active", "L1Star3", "L2Locked", "L20Locked", "L21Locked" }, new[] { "L1", "L1Star1", "L2", "L2Active" })]
-	[InlineData(20, new[] { "L1", "L19", "L20Active", "L20Star1", "L21Locked" }, new[] { "L19Active", "L20", "L20Locked", "L20Star2", "L1Star3" })]
+	[InlineData(20, new[] { "L1", "L1Star3", "L19", "L20Active", "L20Star1", "L21Locked" }, new[] { "L19Active", "L20", "L20Locked", "L20Star2", "L1Star1" })]
 	[InlineData(21, new[] { "L1", "L20", "L21", "L22Locked" }, new[] { "L20Active", "L21Active", "L21Locked", "L22" })]
 	[InlineData(40, new[] { "L1", "L32", "L40" }, new[] { "L40Locked", "L40Active", "L20Active" })]
 	[InlineData(41, new[] { "L1Active", "L2Locked", "L40Locked" }, new[] { "L1", "L40" })]
