@@ -352,9 +352,9 @@ public class LevelsManager : MonoBehaviour
     #region LevelSystemUnlockLevel
     /// <summary>
     /// Draws the grid for the cached LevelsCleared. A value N means levels 1 to N-1 are done and
-    /// level N is the next to play; 0 and 1 both mean level 1 is next. The branches for levels 2 to
-    /// 20 run for every N from their own level up, in order, so each completed level's stars are
-    /// set, and the last branch that runs redraws the buttons of all levels before it. A negative
+    /// level N is the next to play; 0 and 1 both mean level 1 is next. The star blocks of levels 1
+    /// to 20 run for every N from their own level up, so each completed level shows its stars. The
+    /// layout branches test the same value for equality, so at most one runs per call. A negative
     /// value matches none of them and leaves every object as the scene set it. For N of 2 or more,
     /// only levels 1 to N are written, and levels above N keep their scene states.
     /// </summary>
@@ -550,6 +550,10 @@ public class LevelsManager : MonoBehaviour
                 L2Star2.SetActive(false);
                 L2Star3.SetActive(true);
             }
+        }
+
+        if (LevelsCleared == 2)
+        {
 
             // level 1 
             L1Active.SetActive(false);
@@ -595,6 +599,10 @@ public class LevelsManager : MonoBehaviour
                 L3Star2.SetActive(false);
                 L3Star3.SetActive(true);
             }
+        }
+
+        if (LevelsCleared == 3)
+        {
 
             // level 1 
             L1Active.SetActive(false);
@@ -645,6 +653,10 @@ public class LevelsManager : MonoBehaviour
                 L4Star2.SetActive(false);
                 L4Star3.SetActive(true);
             }
+        }
+
+        if (LevelsCleared == 4)
+        {
 
             // level 1 
             L1Active.SetActive(false);
@@ -698,6 +710,10 @@ public class LevelsManager : MonoBehaviour
                 L5Star2.SetActive(false);
                 L5Star3.SetActive(true);
             }
+        }
+
+        if (LevelsCleared == 5)
+        {
 
             // level 1 
             L1Active.SetActive(false);
@@ -755,6 +771,10 @@ public class LevelsManager : MonoBehaviour
                 L6Star2.SetActive(false);
                 L6Star3.SetActive(true);
             }
+        }
+
+        if (LevelsCleared == 6)
+        {
 
             // level 1 
             L1Active.SetActive(false);
@@ -817,6 +837,10 @@ public class LevelsManager : MonoBehaviour
                 L7Star2.SetActive(false);
                 L7Star3.SetActive(true);
             }
+        }
+
+        if (LevelsCleared == 7)
+        {
 
             // level 1 
             L1Active.SetActive(false);
@@ -884,6 +908,10 @@ public class LevelsManager : MonoBehaviour
                 L8Star2.SetActive(false);
                 L8Star3.SetActive(true);
             }
+        }
+
+        if (LevelsCleared == 8)
+        {
 
             // level 1 
             L1Active.SetActive(false);
@@ -956,6 +984,10 @@ public class LevelsManager : MonoBehaviour
                 L9Star2.SetActive(false);
                 L9Star3.SetActive(true);
             }
+        }
+
+        if (LevelsCleared == 9)
+        {
 
             // level 1 
             L1Active.SetActive(false);
@@ -1034,6 +1066,10 @@ public class LevelsManager : MonoBehaviour
                 L10Star2.SetActive(false);
                 L10Star3.SetActive(true);
             }
+        }
+
+        if (LevelsCleared == 10)
+        {
 
             // level 1 
             L1Active.SetActive(false);
@@ -1116,6 +1152,10 @@ public class LevelsManager : MonoBehaviour
                 L11Star2.SetActive(false);
                 L11Star3.SetActive(true);
             }
+        }
+
+        if (LevelsCleared == 11)
+        {
 
             // level 1 
             L1Active.SetActive(false);
@@ -1202,6 +1242,10 @@ public class LevelsManager : MonoBehaviour
                 L12Star2.SetActive(false);
                 L12Star3.SetActive(true);
             }
+        }
+
+        if (LevelsCleared == 12)
+        {
 
             // level 1 
             L1Active.SetActive(false);
@@ -1295,6 +1339,10 @@ public class LevelsManager : MonoBehaviour
                 L13Star2.SetActive(false);
                 L13Star3.SetActive(true);
             }
+        }
+
+        if (LevelsCleared == 13)
+        {
 
             // level 1 
             L1Active.SetActive(false);
@@ -1392,6 +1440,10 @@ public class LevelsManager : MonoBehaviour
                 L14Star2.SetActive(false);
                 L14Star3.SetActive(true);
             }
+        }
+
+        if (LevelsCleared == 14)
+        {
 
             // level 1 
             L1Active.SetActive(false);
@@ -1496,6 +1548,10 @@ public class LevelsManager : MonoBehaviour
                 L15Star2.SetActive(false);
                 L15Star3.SetActive(true);
             }
+        }
+
+        if (LevelsCleared == 15)
+        {
 
             // level 1 
             L1Active.SetActive(false);
@@ -1603,6 +1659,10 @@ public class LevelsManager : MonoBehaviour
                 L16Star2.SetActive(false);
                 L16Star3.SetActive(true);
             }
+        }
+
+        if (LevelsCleared == 16)
+        {
 
             // level 1 
             L1Active.SetActive(false);
@@ -1715,6 +1775,10 @@ public class LevelsManager : MonoBehaviour
                 L17Star2.SetActive(false);
                 L17Star3.SetActive(true);
             }
+        }
+
+        if (LevelsCleared == 17)
+        {
 
             // level 1 
             L1Active.SetActive(false);
@@ -1831,6 +1895,10 @@ public class LevelsManager : MonoBehaviour
                 L18Star2.SetActive(false);
                 L18Star3.SetActive(true);
             }
+        }
+
+        if (LevelsCleared == 18)
+        {
 
             // level 1 
             L1Active.SetActive(false);
@@ -1953,6 +2021,10 @@ public class LevelsManager : MonoBehaviour
                 L19Star2.SetActive(false);
                 L19Star3.SetActive(true);
             }
+        }
+
+        if (LevelsCleared == 19)
+        {
 
             // level 1 
             L1Active.SetActive(false);
@@ -2081,6 +2153,10 @@ public class LevelsManager : MonoBehaviour
                 L20Star2.SetActive(false);
                 L20Star3.SetActive(true);
             }
+        }
+
+        if (LevelsCleared == 20)
+        {
 
             // level 1 
             L1Active.SetActive(false);
