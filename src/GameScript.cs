@@ -1,4 +1,4 @@
-#define NO_ADS
+#define SHOW_ADS
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Advertisements;
@@ -18,7 +18,7 @@ public class GameScript : MonoBehaviour {
 	private static int MAX_NOM_BALLS = 5;
 	private static int MAX_PROGRESS_BARS = 3;
 
-#if NO_ADS
+#if SHOW_ADS
 	AdManager adManager;
 #endif
 	public GameObject PausePanel;
@@ -92,7 +92,7 @@ public class GameScript : MonoBehaviour {
 	{
 		m_grayscaleEffect = Camera.main.GetComponent<GrayscaleEffect>();
 
-		#if NO_ADS
+		#if SHOW_ADS
 			adManager = GameObject.Find("AdManager").GetComponent<AdManager>();
 		#endif
 
@@ -179,7 +179,7 @@ public class GameScript : MonoBehaviour {
 			TimeText.text = m_timer.getAsString();
 		}
 
-		LifeText.text = (m_nomLives.ToString() + " / "+ maxNomLives.ToString ()).ToString ();
+		LifeText.text = m_nomLives.ToString() + " / "+ maxNomLives.ToString ();
 		if(!m_gameover && m_state == State.PLAY && Input.GetKeyDown(KeyCode.Escape))
 		{
 			setPaused(true);
@@ -207,8 +207,7 @@ public class GameScript : MonoBehaviour {
 	public void setBallOnFire(int extraDamage, float ttl)
 	{
 		string str = "Fireball!";
-		Color c = fireColor;
-		this.setTimedText(str,2,c);
+		this.setTimedText(str,2,fireColor);
 		this.addPowerbar(m_fireBallPB,str,ttl);
 		this.m_fireExtraDamage = extraDamage;
 		for(int i = 0; i < MAX_NOM_BALLS; i++)
@@ -318,16 +317,15 @@ public class GameScript : MonoBehaviour {
 
 	public void modifyLife(int lifeModifier)
 	{
-		string plorm = "gained ";
+		string gainedOrLost = "gained ";
 		Color c = extraLifeColor;
 		if(lifeModifier < 0)
 		{
-			plorm = "lost ";
+			gainedOrLost = "lost ";
 			c = minusLifeColor;
 		}
 
-		int lm = Mathf.Abs(lifeModifier);
-		this.setTimedText("You "+plorm+lm.ToString()+" life!" ,2,c);
+		this.setTimedText("You "+gainedOrLost+Mathf.Abs(lifeModifier).ToString()+" life!" ,2,c);
 		m_nomLives+= lifeModifier;
 		if(m_nomLives > maxNomLives)
 		{
@@ -345,7 +343,7 @@ public class GameScript : MonoBehaviour {
         {
             setPaused(true);
             PausePanel.SetActive(true);
-#if NO_ADS
+#if SHOW_ADS
 			adManager.showUnityAds();
 			Debug.Log("Show Unity Ads");
 			#endif
@@ -360,7 +358,7 @@ public class GameScript : MonoBehaviour {
 	public void OnClickMainMenu()
 	{
 		setPaused (false);
-#if NO_ADS
+#if SHOW_ADS
 		adManager.showUnityAds();
 		Debug.Log("Show Unity Ads");
 		#endif
@@ -372,7 +370,7 @@ public class GameScript : MonoBehaviour {
 		setPaused (false);
 		PlayerPrefs.SetString (GameDataBase.LastLoadedScene, Application.loadedLevelName);
 		Debug.Log ("Last Loaded Scene Name is = " + PlayerPrefs.GetString (GameDataBase.LastLoadedScene) + "\n");
-#if NO_ADS
+#if SHOW_ADS
 		adManager.showChartboostAds();
 		Debug.Log("Show Unity Ads");
 #endif
@@ -383,7 +381,7 @@ public class GameScript : MonoBehaviour {
 	public void OnClickRestart()
 	{
 		setPaused (false);
-		#if NO_ADS
+		#if SHOW_ADS
 		adManager.ShowAdMobInterstitial();
 		#endif
 		Application.LoadLevel (Application.loadedLevel);
@@ -395,7 +393,7 @@ public class GameScript : MonoBehaviour {
 		if (Application.loadedLevel + 1 < Application.levelCount) 
 		{
 			setPaused (false);
-			#if NO_ADS
+			#if SHOW_ADS
 			adManager.showChartboostAds();
 			Debug.Log("Show Unity Ads");
 			#endif
@@ -404,7 +402,7 @@ public class GameScript : MonoBehaviour {
 		else
 		{
 			setPaused (false);
-			#if NO_ADS
+			#if SHOW_ADS
 			adManager.showChartboostAds();
 			Debug.Log("Show Unity Ads");
 			#endif
@@ -634,9 +632,7 @@ public class GameScript : MonoBehaviour {
 
 	void addTotalScore(int score)
 	{
-		int ts = getTotalScore();
-		int newts = ts + score;
-		setTotalScore(newts);
+		setTotalScore(getTotalScore() + score);
 	}
 	int getTotalScore()
 	{
