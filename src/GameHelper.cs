@@ -18,27 +18,27 @@ public class GameHelper : MonoBehaviour {
         //what to dispersee
         float degreeSize = (2.0f * spread);
         // For spread 5 with 3 projectiles the separation is 5, so the angles are -5, 0 and 5.
-        float degreeSeperation = degreeSize / ((float)projectilesPerShot-1);
+        float degreeSeparation = degreeSize / (projectilesPerShot-1);
         float degreeStart = -spread;
 
         for(int k = 0; k < projectileRows; k++)
         {
             for (int j = 0; j < projectilesPerShot; j++)
             {
-                Quaternion speardQuaternion = Quaternion.identity;
+                Quaternion spreadQuaternion = Quaternion.identity;
 
                 //rotate around its yaxis (lefb-right)
                 {
-                    float yRot = degreeStart + (float)j * degreeSeperation;
+                    float yRot = degreeStart + j * degreeSeparation;
                     // A single projectile gets no yaw and heads straight at the target.
                     if( projectilesPerShot != 1)
-                        speardQuaternion = Quaternion.AngleAxis(yRot, Vector3.up);
+                        spreadQuaternion = Quaternion.AngleAxis(yRot, Vector3.up);
                 }
 
-                speardQuaternion = speardQuaternion * Quaternion.AngleAxis(pitchSpread * k, Vector3.right);
+                spreadQuaternion = spreadQuaternion * Quaternion.AngleAxis(pitchSpread * k, Vector3.right);
 
                 // Only the direction is rotated. The aim point keeps the original target distance.
-                Vector3 adjustedTarget = currentPos + speardQuaternion * toTarget.normalized * targetDistance;
+                Vector3 adjustedTarget = currentPos + spreadQuaternion * toTarget.normalized * targetDistance;
 
                 //bang: create new object from factory AING!
                 GameObject go = (GameObject)Instantiate(projectileObject, currentPos, Quaternion.identity);

@@ -11,12 +11,12 @@ public class Progressbar
     // state 
     private bool m_isOn ;
 
-    public void turnOn(string nom, float t)
+    public void turnOn(string barName, float ttl)
     {
         m_isOn = true;
-        name = nom;
+        name = barName;
         // maxTTL is kept so getResizeAsScalar can report the fraction left, which is 1 at start.
-        maxTTL = m_ttl = t;
+        maxTTL = m_ttl = ttl;
     }
     public float getTTL()
     {
