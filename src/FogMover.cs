@@ -16,9 +16,8 @@ public class FogMover : MonoBehaviour {
         {
             // Wrapped into [0,1) so the offset stays bounded. At 0.1 per second one loop takes 10
             // seconds.
-            float offset =  (m_offset +  (Time.deltaTime * runMoveSpeed)) % 1;
+            m_offset =  (m_offset +  (Time.deltaTime * runMoveSpeed)) % 1;
             
-            m_offset = offset;
             GetComponent<Renderer>().material.SetTextureOffset ("_MainTex", new Vector2(0,m_offset));
         }
 

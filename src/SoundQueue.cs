@@ -36,9 +36,8 @@ public class SoundQueue : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		float dt =  Time.deltaTime;
 		//have to reduce the wait time
-		m_waitTime -= dt;
+		m_waitTime -= Time.deltaTime;
 
 		//soundQueueUpdate
 		if(audioQueue.Count > 0 && m_waitTime < 0){
