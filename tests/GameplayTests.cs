@@ -5,8 +5,8 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-/// <summary>One test for each job of the game, run through the start's scenes and host events.</summary>
-public class JobTests
+/// <summary>One test for each thing the game does, run through the start's scenes and host events.</summary>
+public class GameplayTests
 {
 	[Fact]
 	public void StartLevel()

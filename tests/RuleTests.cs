@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-/// <summary>The rules, branches and limits that the jobs rest on.</summary>
+/// <summary>The rules, branches and limits that the gameplay rests on.</summary>
 public class RuleTests
 {
 	[Theory]
