@@ -134,8 +134,6 @@ namespace UnityEngine
         /// <summary>The last frame's length, scaled by timeScale.</summary>
         public static float deltaTime { get; internal set; }
         public static float timeScale { get; set; } = 1;
-        /// <summary>Scaled seconds since the program started.</summary>
-        public static float time { get { return (float)Engine.time; } }
     }
 
     public enum KeyCode { Escape, X, Z }
