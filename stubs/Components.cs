@@ -41,8 +41,7 @@ namespace UnityEngine
     public class Material : Object
     {
         private readonly Dictionary<string, object> m_properties = new Dictionary<string, object>();
-        public Material(Shader shader) { this.shader = shader; }
-        public Shader shader { get; }
+        public Material(Shader shader) { }
         public Color color { get; set; } = Color.white;
         public void SetFloat(string name, float value) { m_properties[name] = value; }
         public float GetFloat(string name) { return m_properties.TryGetValue(name, out object v) ? (float)v : 0; }
@@ -55,7 +54,7 @@ namespace UnityEngine
     public class Renderer : Component
     {
         private Material m_material;
-        public Material material { get { return m_material ?? (m_material = new Material(null)); } set { m_material = value; } }
+        public Material material { get { return m_material ?? (m_material = new Material(null)); } }
     }
 
     public static class Graphics
